@@ -6,7 +6,7 @@ public class AudioToggle : MonoBehaviour
 
 	public AudioToggle(){}
 
-	public void OnMouseEnter ()
+	public void OnGUI ()
 	{
 		var paused = true;
 		if (!AudioListener.pause  && GUI.Button (new Rect (10, 10, 60, 20), "Off"))
