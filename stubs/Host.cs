@@ -174,6 +174,8 @@ namespace UnityEngine
 			if (hovered == obj) hovered = null;
 		}
 
+		internal static List<Collider> Boxes () => live.SelectMany(g => g.parts.OfType<Collider>()).ToList();
+
 		static List<MonoBehaviour> Scripts () => live.SelectMany(g => g.parts.OfType<MonoBehaviour>()).ToList();
 
 		/// <summary>Calls the message on each script of the object that has it, public or not.</summary>
@@ -199,7 +201,7 @@ namespace UnityEngine
 		/// <summary>Overlapping boxes meet once: triggers if either is one, else collisions that stay until they part.</summary>
 		static void Contacts ()
 		{
-			var boxes = live.SelectMany(g => g.parts.OfType<Collider>()).ToList();
+			var boxes = Boxes();
 			for (var i = 0; i < boxes.Count; i++)
 				for (var j = i + 1; j < boxes.Count; j++)
 				{

@@ -200,7 +200,7 @@ namespace UnityEngine
 		public static bool Raycast (Ray ray, out RaycastHit hit)
 		{
 			var o = ray.origin;
-			var box = Host.live.SelectMany(g => g.parts.OfType<Collider>())
+			var box = Host.Boxes()
 				.Where(c => c.Meets(new Vector3(o.x, o.y, c.transform.position.z), default) && c.transform.position.z + c.size.z / 2 > o.z)
 				.OrderBy(c => c.transform.position.z - c.size.z / 2).FirstOrDefault();
 			hit = new RaycastHit { transform = box?.transform };
