@@ -14,8 +14,9 @@ public class ScreenFader : MonoBehaviour {
 
 
 	void OnGUI(){
-		// Advances on every OnGUI call, which can happen more than once per frame.
-		alpha += fadeDir * fadeSpeed * Time.deltaTime;
+		// OnGUI runs more than once per frame; alpha advances only on its repaint.
+		if (Event.current.type == EventType.Repaint)
+			alpha += fadeDir * fadeSpeed * Time.deltaTime;
 		alpha = Mathf.Clamp01(alpha);
 
 		GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, alpha); 

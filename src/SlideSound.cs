@@ -16,8 +16,9 @@ public class SlideSound : MonoBehaviour
 		{ 
 			// Volume and pitch follow speed, so 10 units a second gives volume 0.2 and pitch 5.
 			PlayerSpeed = rigidbody.velocity.magnitude;
-			// Called every physics step while touching lenta, each time starting another copy.
-			@audio.PlayOneShot(myclip);
+			// Called every physics step while touching lenta; a new copy starts only once the last has ended.
+			if (!@audio.isPlaying)
+				@audio.PlayOneShot(myclip);
 			@audio.volume = PlayerSpeed/50;
 			@audio.pitch = PlayerSpeed/2;
 		}

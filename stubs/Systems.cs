@@ -80,6 +80,15 @@ namespace UnityEngine
 		public GUIStyle label { get; set; } = new GUIStyle();
 	}
 
+	public enum EventType { Repaint }
+
+	/// <summary>The host runs OnGUI once a frame, as its repaint.</summary>
+	public class Event
+	{
+		public static Event current { get; } = new Event();
+		public EventType type => EventType.Repaint;
+	}
+
 	/// <summary>Works inside OnGUI; rects are in pixels from the top left. What it draws goes to Host.Shown.</summary>
 	public static class GUI
 	{

@@ -156,8 +156,8 @@ public class ContactTests
 		Host.Box(Host.Make("lenta", y: 100));
 		Host.Frame();
 		slider.transform.position = new Vector3(0, 100.5f, 0);
-		Host.Run(0.5f);
-		Assert.Equal((true, 0.2f, 5f), (slide.playing, slide.volume, slide.pitch));
+		Host.Run(1);
+		Assert.Equal((1, 0.2f, 5f), (slide.copies, slide.volume, slide.pitch));
 		slider.transform.position = new Vector3(0, 105, 0);
 		Host.Frame();
 		Assert.Equal((false, 1f), (slide.playing, slide.pitch));
