@@ -134,23 +134,18 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		internal bool playing;
 		internal int copies;
 
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1;
 		public float pitch { get; set; } = 1;
 
-		public bool isPlaying => playing;
+		public bool isPlaying => copies > 0;
 
 		/// <summary>Each call starts one more copy of the clip; Stop ends them all.</summary>
-		public void PlayOneShot (AudioClip clip)
-		{
-			playing = true;
-			copies++;
-		}
+		public void PlayOneShot (AudioClip clip) => copies++;
 
-		public void Stop () => (playing, copies) = (false, 0);
+		public void Stop () => copies = 0;
 	}
 
 	/// <summary>A box of the given size around its transform's position.</summary>

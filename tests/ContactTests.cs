@@ -145,7 +145,7 @@ public class ContactTests
 			sound.Stop();
 			ball.transform.position = new Vector3(10 * i, 0, 0);
 			Host.Frame();
-			Assert.Equal(i > 0, sound.playing);
+			Assert.Equal(i > 0, sound.isPlaying);
 		}
 
 		var slider = Host.Make("slider", y: 105);
@@ -160,6 +160,6 @@ public class ContactTests
 		Assert.Equal((1, 0.2f, 5f), (slide.copies, slide.volume, slide.pitch));
 		slider.transform.position = new Vector3(0, 105, 0);
 		Host.Frame();
-		Assert.Equal((false, 1f), (slide.playing, slide.pitch));
+		Assert.Equal((false, 1f), (slide.isPlaying, slide.pitch));
 	}
 }
