@@ -8,13 +8,12 @@ public class AudioToggle : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		var paused = true;
 		if (!AudioListener.pause  && GUI.Button (new Rect (10, 10, 60, 20), "Off"))
 		{
 			// Pausing the listener pauses game audio globally, not just one source.
 			AudioListener.pause = true;
 		}
-		else if (AudioListener.pause == paused && GUI.Button (new Rect (10, 10, 60, 20), "On"))
+		else if (AudioListener.pause && GUI.Button (new Rect (10, 10, 60, 20), "On"))
 		{
 			AudioListener.pause = false;
 		}

@@ -22,12 +22,11 @@ public class LevelManager : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		var shown = true;
 		GUI.skin = skinc;
-		if (baigtas == shown) GUI.Box (new Rect (Screen.width / 18, Screen.height / 5, Screen.width / 1.11f, Screen.width / 1.1f), "LEVEL COMPLETED");
+		if (baigtas) GUI.Box (new Rect (Screen.width / 18, Screen.height / 5, Screen.width / 1.11f, Screen.width / 1.1f), "LEVEL COMPLETED");
 
 		GUI.skin = skinf;
-		if (failed == shown) GUI.Box (new Rect (Screen.width / 18, Screen.height / 5, Screen.width / 1.11f, Screen.width / 1.1f), "LEVEL FAILED");
+		if (failed) GUI.Box (new Rect (Screen.width / 18, Screen.height / 5, Screen.width / 1.11f, Screen.width / 1.1f), "LEVEL FAILED");
 	}
 
 	/// <summary>
