@@ -33,30 +33,26 @@ public class PlayerMovement : MonoBehaviour
 		
 		// Clamping after moving keeps x in -19..19 and y in -7..21.
 		if (!(transform.position.y<=21)) {
-			var maxY = 21;
 			var position = transform.position;
-			position.y = maxY;
+			position.y = 21;
 			transform.position = position;
 		}
 		
 		if (!(transform.position.y>=-7)) {
-			var minY = -7;
 			var position = transform.position;
-			position.y = minY;
+			position.y = -7;
 			transform.position = position;
 		}
 		
 		if (!(transform.position.x<=19)) {
-			var maxX = 19;
 			var position = transform.position;
-			position.x = maxX;
+			position.x = 19;
 			transform.position = position;
 		}
 		
 		if (!(transform.position.x>=-19)) {
-			var minX = -19;
 			var position = transform.position;
-			position.x = minX;
+			position.x = -19;
 			transform.position = position;
 		}
 	}
