@@ -9,22 +9,18 @@ public class MenuButtonLayout : MonoBehaviour
 	public void Update ()
 	{
 		// Insets are pixels from the texture's position, so 720 wide gives about -257.
-		var left = -(Screen.width / 2.8f);
 		var insetX = @guiTexture.pixelInset;
-		insetX.x = left;
+		insetX.x = -(Screen.width / 2.8f);
 		@guiTexture.pixelInset = insetX;
-		var bottom = -(Screen.height / 20);
 		var insetY = @guiTexture.pixelInset;
-		insetY.y = bottom;
+		insetY.y = -(Screen.height / 20);
 		@guiTexture.pixelInset = insetY;
 		// Width and height both use Screen.width to stay square, 720/14 = 51.
-		var width = Screen.width / 14;
 		var insetWidth = @guiTexture.pixelInset;
-		insetWidth.width = width;
+		insetWidth.width = Screen.width / 14;
 		@guiTexture.pixelInset = insetWidth;
-		var height = Screen.width / 14;
 		var insetHeight = @guiTexture.pixelInset;
-		insetHeight.height = height;
+		insetHeight.height = Screen.width / 14;
 		@guiTexture.pixelInset = insetHeight;
 	}
 

@@ -9,21 +9,17 @@ public class RestartButtonLayout : MonoBehaviour
 	public void Update ()
 	{
 		// This sits right of the menu button, so 720 wide gives an x of about -131.
-		var left = -(Screen.width / 5.5f);
 		var insetX = @guiTexture.pixelInset;
-		insetX.x = left;
+		insetX.x = -(Screen.width / 5.5f);
 		@guiTexture.pixelInset = insetX;
-		var bottom = -(Screen.height / 20);
 		var insetY = @guiTexture.pixelInset;
-		insetY.y = bottom;
+		insetY.y = -(Screen.height / 20);
 		@guiTexture.pixelInset = insetY;
-		var width = Screen.width / 14;
 		var insetWidth = @guiTexture.pixelInset;
-		insetWidth.width = width;
+		insetWidth.width = Screen.width / 14;
 		@guiTexture.pixelInset = insetWidth;
-		var height = Screen.width / 14;
 		var insetHeight = @guiTexture.pixelInset;
-		insetHeight.height = height;
+		insetHeight.height = Screen.width / 14;
 		@guiTexture.pixelInset = insetHeight;
 	}
 
