@@ -9,12 +9,12 @@ public class LevelButton : MonoBehaviour
 
 	public void OnMouseEnter ()
 	{
-		@renderer.material.color = Color.grey;
+		renderer.material.color = Color.grey;
 	}
 	
 	public void OnMouseExit ()
 	{
-		@renderer.material.color = Color.white;
+		renderer.material.color = Color.white;
 	}
 	
 	public void OnMouseDown ()

@@ -45,7 +45,7 @@ public class LevelManager : MonoBehaviour
 		// Balls are recounted only when a siuksline trigger is entered.
 		if (other.tag == "siuksline") ball = GameObject.FindGameObjectsWithTag("rutuliukas");
 		// While another ball remains, only this object is removed.
-		if (ball.Length > 1) Destroy(@gameObject);
+		if (ball.Length > 1) Destroy(gameObject);
 		
 		// On the last ball, mark this scene done, then load Level.
 		if (ball.Length == 1) 

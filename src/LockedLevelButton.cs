@@ -25,12 +25,12 @@ public class LockedLevelButton : MonoBehaviour
 
 	public void OnMouseEnter () 
 	{
-		@renderer.material.color = Color.grey;
+		renderer.material.color = Color.grey;
 	}
 
 	public void OnMouseExit () 
 	{
-		@renderer.material.color = Color.white;
+		renderer.material.color = Color.white;
 	}
 
 	public void OnMouseDown ()

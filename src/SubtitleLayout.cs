@@ -14,6 +14,6 @@ public class SubtitleLayout : MonoBehaviour
 	public void Update ()
 	{
 		// 720 pixels wide gives (int)58.6 = 58, and the position is viewport-relative.
-		@guiText.fontSize = (int)(Screen.width * 0.08f + 1);
+		guiText.fontSize = (int)(Screen.width * 0.08f + 1);
 	}
 }

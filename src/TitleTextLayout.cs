@@ -14,6 +14,6 @@ public class TitleTextLayout : MonoBehaviour
 	public void Update ()
 	{
 		// Recomputed every frame, so 720 pixels wide gives (int)109 = 109.
-		@guiText.fontSize = (int)(Screen.width * 0.15f + 1);
+		guiText.fontSize = (int)(Screen.width * 0.15f + 1);
 	}
 }

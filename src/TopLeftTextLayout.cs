@@ -14,6 +14,6 @@ public class TopLeftTextLayout : MonoBehaviour
 	public void Update ()
 	{
 		// Recomputed every frame, so 720 pixels wide gives (int)44.2 = 44.
-		@guiText.fontSize = (int)(Screen.width * 0.06f + 1);
+		guiText.fontSize = (int)(Screen.width * 0.06f + 1);
 	}
 }

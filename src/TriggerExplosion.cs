@@ -10,7 +10,7 @@ public class TriggerExplosion : MonoBehaviour
 	{
 		var clone = (GameObject)Instantiate(particleEffect);
 		// The effect appears at this object's position, and both vanish after one second.
-		clone.transform.position = @collider.transform.position;
+		clone.transform.position = collider.transform.position;
 		Destroy (clone.transform.gameObject, 1f);
 		Destroy(gameObject, 1f );
 	}
